@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Lormebex.Common;
 using Lormebex.Printing;
 
 namespace Lormebex.JamaBrzuszna
@@ -62,7 +63,7 @@ namespace Lormebex.JamaBrzuszna
       this[ZMIANY_ECHA_KEY] = (object)1;
       this[WIELKOSC_X_KEY] = (object)0.0;
       this[WIELKOSC_Y_KEY] = (object)0.0;
-      this[KAMIENIE_KEY] = (object)new DataList(typeof(KamienDataModule));
+      this[KAMIENIE_KEY] = (object)new DataList(typeof(KamicaPecherzDataModule));
       this[KOMENTARZ_KEY] = (object)"";
       this[GRANICE_KEY] = (object)1;
       this[INNE_GRANICE_KEY] = (object)"";
