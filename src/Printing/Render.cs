@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Text;
 using SystemFont = System.Drawing.Font;
@@ -75,21 +76,17 @@ namespace Lormebex.Printing
 			List<Part> word = new List<Part>();
 			void Flush()
 			{
-				float width = 0f, trailing = 0f;
-				foreach(Part p in word)
-				{
-					width += g.MeasureString(p.Text, p.Font, PointF.Empty, format).Width;
-					trailing = p.Text.EndsWith(" ") ? g.MeasureString(" ", p.Font, PointF.Empty, format).Width : 0f;
-				}
-				if(x + width - trailing > area.Right && x > margin)
+				float[] widths = word.Select(p => g.MeasureString(p.Text, p.Font, PointF.Empty, format).Width).ToArray();
+				float trailing = word.Count > 0 && word[word.Count - 1].Text.EndsWith(" ") ? g.MeasureString(" ", word[word.Count - 1].Font, PointF.Empty, format).Width : 0f;
+				if(x + widths.Sum() - trailing > area.Right && x > margin)
 				{
 					x = margin;
 					y += lineHeight;
 				}
-				foreach(Part p in word)
+				for(int i = 0; i < word.Count; i++)
 				{
-					g.DrawString(p.Text, p.Font, Brushes.Black, x, y, format);
-					x += g.MeasureString(p.Text, p.Font, PointF.Empty, format).Width;
+					g.DrawString(word[i].Text, word[i].Font, Brushes.Black, x, y, format);
+					x += widths[i];
 				}
 				word.Clear();
 			}
