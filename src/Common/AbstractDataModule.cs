@@ -44,45 +44,44 @@ namespace Lormebex.Common
 		}
 
 		//controls of the panel of the given type, in tab order
-		private static Control[] Ordered(Control panel, Type type)
+		private static T[] Ordered<T>(Control panel) where T : Control
 		{
-			return panel.Controls.Cast<Control>().Where(c => type.IsInstanceOfType(c)).OrderBy(c => c.TabIndex).ToArray();
+			return panel.Controls.OfType<T>().OrderBy(c => c.TabIndex).ToArray();
 		}
 
 		//number of the checked radio button, 1 for the first, 0 when none
 		public int GetRadioData(Control panel)
 		{
-			Control[] radios = Ordered(panel, typeof(RadioButton));
-			return Array.FindIndex(radios, r => ((RadioButton)r).Checked) + 1;
+			return Array.FindIndex(Ordered<RadioButton>(panel), r => r.Checked) + 1;
 		}
 
 		public void SetRadioData(string key, Control panel)
 		{
-			Control[] radios = Ordered(panel, typeof(RadioButton));
+			RadioButton[] radios = Ordered<RadioButton>(panel);
 			for(int i = 0; i < radios.Length; i++)
 			{
-				((RadioButton)radios[i]).Checked = GetInt(key) == i + 1;
+				radios[i].Checked = GetInt(key) == i + 1;
 			}
 		}
 
 		//flags of the checked checkboxes: the first 1, then 2, 4, 8
 		public int GetCheckBoxData(Control panel)
 		{
-			Control[] boxes = Ordered(panel, typeof(CheckBox));
+			CheckBox[] boxes = Ordered<CheckBox>(panel);
 			int flags = 0;
 			for(int i = 0; i < boxes.Length; i++)
 			{
-				if(((CheckBox)boxes[i]).Checked) { flags |= 1 << i; }
+				if(boxes[i].Checked) { flags |= 1 << i; }
 			}
 			return flags;
 		}
 
 		public void SetCheckBoxData(string key, Control panel)
 		{
-			Control[] boxes = Ordered(panel, typeof(CheckBox));
+			CheckBox[] boxes = Ordered<CheckBox>(panel);
 			for(int i = 0; i < boxes.Length; i++)
 			{
-				((CheckBox)boxes[i]).Checked = (GetInt(key) & (1 << i)) != 0;
+				boxes[i].Checked = (GetInt(key) & (1 << i)) != 0;
 			}
 		}
 
