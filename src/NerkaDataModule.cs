@@ -46,32 +46,32 @@ namespace Lormebex.JamaBrzuszna
     public override void Initialize()
     {
       base.Initialize();
-      this[WYMIAR_DWU_KEY] = (object)0.0;
-      this[WYMIAR_POPRZECZNY_KEY] = (object)0.0;
-      this[WYMIAR_NAJCIENSZY_KEY] = (object)0.0;
-      this[WYMIAR_NAJGRUBSZY_KEY] = (object)0.0;
-      this[WIELKOSC_PRAWIDLOWA] = (object)true;
-      this[BEZ_ZASTOJU] = (object)false;
-      this[STRUKTURA_KOROWA] = (object)false;
-      this[ECHOGENICZNOSC_KEY] = (object)1;
-      this[ECHOGEN_JEDNORODNA_KEY] = (object)1;
-      this[INNA_ECHOGENICZNOSC_KEY] = (object)"";
-      this[ZMIANY_OBECNE_KEY] = (object)false;
-      this[ZMIANY_KEY] = (object)new DataList(typeof(ZmianaNerkiDataModule));
-      this[ZMIANY_OKOLO_OBECNE_KEY] = (object)false;
-      this[ZMIANY_OKOLO_KEY] = (object)new DataList(typeof(ZmianaOkolonerkowaDataModule));
-      this[ZMIANY_ECHA_KEY] = (object)1;
-      this[WIELKOSC_X_KEY] = (object)0.0;
-      this[WIELKOSC_Y_KEY] = (object)0.0;
-      this[KAMIENIE_KEY] = (object)new DataList(typeof(KamicaPecherzDataModule));
-      this[KOMENTARZ_KEY] = (object)"";
-      this[GRANICE_KEY] = (object)1;
-      this[INNE_GRANICE_KEY] = (object)"";
-      this[ZMIANY_ECHA_OB_KEY] = (object)false;
-      this[USUNIETA_KEY] = (object)false;
-      this[USUNIETA_KOMENT_KEY] = (object)"";
-      this[DODATKOWA_OB_KEY] = (object)false;
-      this[DODATKOWA_KEY] = (object)"";
+      this[WYMIAR_DWU_KEY] = 0.0;
+      this[WYMIAR_POPRZECZNY_KEY] = 0.0;
+      this[WYMIAR_NAJCIENSZY_KEY] = 0.0;
+      this[WYMIAR_NAJGRUBSZY_KEY] = 0.0;
+      this[WIELKOSC_PRAWIDLOWA] = true;
+      this[BEZ_ZASTOJU] = false;
+      this[STRUKTURA_KOROWA] = false;
+      this[ECHOGENICZNOSC_KEY] = 1;
+      this[ECHOGEN_JEDNORODNA_KEY] = 1;
+      this[INNA_ECHOGENICZNOSC_KEY] = "";
+      this[ZMIANY_OBECNE_KEY] = false;
+      this[ZMIANY_KEY] = new DataList(typeof(ZmianaNerkiDataModule));
+      this[ZMIANY_OKOLO_OBECNE_KEY] = false;
+      this[ZMIANY_OKOLO_KEY] = new DataList(typeof(ZmianaOkolonerkowaDataModule));
+      this[ZMIANY_ECHA_KEY] = 1;
+      this[WIELKOSC_X_KEY] = 0.0;
+      this[WIELKOSC_Y_KEY] = 0.0;
+      this[KAMIENIE_KEY] = new DataList(typeof(KamicaPecherzDataModule));
+      this[KOMENTARZ_KEY] = "";
+      this[GRANICE_KEY] = 1;
+      this[INNE_GRANICE_KEY] = "";
+      this[ZMIANY_ECHA_OB_KEY] = false;
+      this[USUNIETA_KEY] = false;
+      this[USUNIETA_KOMENT_KEY] = "";
+      this[DODATKOWA_OB_KEY] = false;
+      this[DODATKOWA_KEY] = "";
     }
 
     public override void GetData(Control control)
@@ -80,35 +80,35 @@ namespace Lormebex.JamaBrzuszna
       if (control is Nerka)
       {
         Nerka nerka = (Nerka) control;
-        this[WIELKOSC_PRAWIDLOWA] = (object)nerka.checkBoxWielkoscPraw.Checked;
-        this[BEZ_ZASTOJU] = (object)nerka.checkBoxBezZastoju.Checked;
-        this[STRUKTURA_KOROWA] = (object)nerka.checkBoxStrKorRdz.Checked;
-        this[WYMIAR_DWU_KEY] = (object)nerka.Dwubiegunowy.DoubleValue;
-        this[WYMIAR_POPRZECZNY_KEY] = (object)nerka.Poprzeczny.DoubleValue;
-        this[WYMIAR_NAJCIENSZY_KEY] = (object)nerka.GruboscNajciensza.DoubleValue;
-        this[WYMIAR_NAJGRUBSZY_KEY] = (object)nerka.GruboscNajgrubsza.DoubleValue;
+        this[WIELKOSC_PRAWIDLOWA] = nerka.checkBoxWielkoscPraw.Checked;
+        this[BEZ_ZASTOJU] = nerka.checkBoxBezZastoju.Checked;
+        this[STRUKTURA_KOROWA] = nerka.checkBoxStrKorRdz.Checked;
+        this[WYMIAR_DWU_KEY] = nerka.Dwubiegunowy.DoubleValue;
+        this[WYMIAR_POPRZECZNY_KEY] = nerka.Poprzeczny.DoubleValue;
+        this[WYMIAR_NAJCIENSZY_KEY] = nerka.GruboscNajciensza.DoubleValue;
+        this[WYMIAR_NAJGRUBSZY_KEY] = nerka.GruboscNajgrubsza.DoubleValue;
 
-        this[ECHOGEN_JEDNORODNA_KEY] = (object)this.GetRadioData(nerka.JednorodnaPanel);
-        this[ECHOGENICZNOSC_KEY] = (object)this.GetRadioData(nerka.EchogenicznoscGroup);
-        this[INNA_ECHOGENICZNOSC_KEY] = (object)nerka.InnaEchogenicznosc.Text;
+        this[ECHOGEN_JEDNORODNA_KEY] = this.GetRadioData(nerka.JednorodnaPanel);
+        this[ECHOGENICZNOSC_KEY] = this.GetRadioData(nerka.EchogenicznoscGroup);
+        this[INNA_ECHOGENICZNOSC_KEY] = nerka.InnaEchogenicznosc.Text;
 
-        this[ZMIANY_OBECNE_KEY] = (object)nerka.ZmianaOgniskowaCheckBox.Checked;
+        this[ZMIANY_OBECNE_KEY] = nerka.ZmianaOgniskowaCheckBox.Checked;
         this.GetChildData(ZMIANY_KEY, nerka.ZmianaOgniskowa, nerka.ZmianaOgniskowaSelector); 
-        this[ZMIANY_OKOLO_OBECNE_KEY] = (object)nerka.ZmianaOkolonerkowaCheckBox.Checked;
+        this[ZMIANY_OKOLO_OBECNE_KEY] = nerka.ZmianaOkolonerkowaCheckBox.Checked;
         this.GetChildData(ZMIANY_OKOLO_KEY, nerka.ZmianaOkolonerkowa, nerka.ZmianaOkolonerkowaSelector);
-        this[ZMIANY_ECHA_KEY] = (object)this.GetCheckBoxData(nerka.ZmianyEchaCentralnegoGroup);
-        this[WIELKOSC_X_KEY] = (object)nerka.WielkoscX.DoubleValue;
-        this[WIELKOSC_Y_KEY] = (object)nerka.WielkoscY.DoubleValue;
+        this[ZMIANY_ECHA_KEY] = this.GetCheckBoxData(nerka.ZmianyEchaCentralnegoGroup);
+        this[WIELKOSC_X_KEY] = nerka.WielkoscX.DoubleValue;
+        this[WIELKOSC_Y_KEY] = nerka.WielkoscY.DoubleValue;
         this.GetChildData(KAMIENIE_KEY, nerka.Kamien, nerka.KamienSelector);
-        this[KOMENTARZ_KEY] = (object)nerka.Komentarz.Text;
-        this[GRANICE_KEY] = (object)this.GetRadioData(nerka.GraniceGroup);
-        this[INNE_GRANICE_KEY] = (object)nerka.Granice.Text;
+        this[KOMENTARZ_KEY] = nerka.Komentarz.Text;
+        this[GRANICE_KEY] = this.GetRadioData(nerka.GraniceGroup);
+        this[INNE_GRANICE_KEY] = nerka.Granice.Text;
 
-        this[ZMIANY_ECHA_OB_KEY] = (object)nerka.ZmianyEchaCheck.Checked;
-        this[USUNIETA_KEY] = (object)nerka.UsuniecieCheck.Checked;
-        this[USUNIETA_KOMENT_KEY] = (object)nerka.Usuniecie.Text;
-        this[DODATKOWA_OB_KEY] = (object)nerka.DodatkowaCheck.Checked;
-        this[DODATKOWA_KEY] = (object)nerka.Dodatkowa.Text;
+        this[ZMIANY_ECHA_OB_KEY] = nerka.ZmianyEchaCheck.Checked;
+        this[USUNIETA_KEY] = nerka.UsuniecieCheck.Checked;
+        this[USUNIETA_KOMENT_KEY] = nerka.Usuniecie.Text;
+        this[DODATKOWA_OB_KEY] = nerka.DodatkowaCheck.Checked;
+        this[DODATKOWA_KEY] = nerka.Dodatkowa.Text;
       }
     }
 
