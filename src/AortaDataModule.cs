@@ -94,7 +94,7 @@ namespace Lormebex.JamaBrzuszna
 				map.Register(PRZEBIEG_NIEPRAWIDLOWY_KEY, window.NieprawidlowyPrzebieg , typeof(string));
 
 				//Zyla
-				map.Register(PODATNA_KEY, window.PpodatnaPanel , typeof(RadioButton));
+				map.Register(PODATNA_KEY, window.PodatnaPanel , typeof(RadioButton));
 				map.Register(BUDOWA_ZYLY_KEY, window.BudowaZylyPanel , typeof(RadioButton));
 				map.Register(NIEPRAWIDLOWOSCI_KEY, window.Nieprawidlowosci , typeof(string));
 

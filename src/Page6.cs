@@ -28,7 +28,7 @@ namespace Lormebex.JamaBrzuszna
 		private Label label5;
 		public TextBox Komentarz;
 		private GroupBox ZylaGroup;
-		public Panel PpodatnaPanel;
+		public Panel PodatnaPanel;
 		private RadioButton radioPodatna;
 		private RadioButton radioNiepodatna;
 		public Panel BudowaZylyPanel;
@@ -84,7 +84,7 @@ namespace Lormebex.JamaBrzuszna
 			label5 = new Label();
 			Komentarz = new TextBox();
 			ZylaGroup = new GroupBox();
-			PpodatnaPanel = new Panel();
+			PodatnaPanel = new Panel();
 			radioPodatna = new RadioButton();
 			radioNiepodatna = new RadioButton();
 			BudowaZylyPanel = new Panel();
@@ -111,7 +111,7 @@ namespace Lormebex.JamaBrzuszna
 			BudowaPanel.SuspendLayout();
 			PrzebiegPanel.SuspendLayout();
 			ZylaGroup.SuspendLayout();
-			PpodatnaPanel.SuspendLayout();
+			PodatnaPanel.SuspendLayout();
 			BudowaZylyPanel.SuspendLayout();
 			OdejscieGroup.SuspendLayout();
 			PrzestrzenGroup.SuspendLayout();
@@ -193,10 +193,10 @@ namespace Lormebex.JamaBrzuszna
 			ZylaGroup.Size = new Size(648, 76);
 			ZylaGroup.TabIndex = 1;
 			ZylaGroup.Text = "Żyła próżna dolna";
-			PpodatnaPanel.Location = new Point(8, 16);
-			PpodatnaPanel.Name = "PpodatnaPanel";
-			PpodatnaPanel.Size = new Size(360, 24);
-			PpodatnaPanel.TabIndex = 0;
+			PodatnaPanel.Location = new Point(8, 16);
+			PodatnaPanel.Name = "PodatnaPanel";
+			PodatnaPanel.Size = new Size(360, 24);
+			PodatnaPanel.TabIndex = 0;
 			radioPodatna.Location = new Point(0, 0);
 			radioPodatna.Size = new Size(160, 24);
 			radioPodatna.TabIndex = 0;
@@ -287,8 +287,8 @@ namespace Lormebex.JamaBrzuszna
 			SzerokoscPanel.Controls.AddRange(new Control[] { radioSzerokoscPrawidlowa, radioPoszerzona });
 			BudowaPanel.Controls.AddRange(new Control[] { radioBudowaPrawidlowa, radioBudowaNieprawidlowa });
 			PrzebiegPanel.Controls.AddRange(new Control[] { radioPrzebiegPrawidlowy, radioPrzebiegNieprawidlowy });
-			ZylaGroup.Controls.AddRange(new Control[] { PpodatnaPanel, BudowaZylyPanel, Nieprawidlowosci });
-			PpodatnaPanel.Controls.AddRange(new Control[] { radioPodatna, radioNiepodatna });
+			ZylaGroup.Controls.AddRange(new Control[] { PodatnaPanel, BudowaZylyPanel, Nieprawidlowosci });
+			PodatnaPanel.Controls.AddRange(new Control[] { radioPodatna, radioNiepodatna });
 			BudowaZylyPanel.Controls.AddRange(new Control[] { radioZylaPrawidlowa, radioNieprawidlowosci });
 			OdejscieGroup.Controls.AddRange(new Control[] { radioOdejsciePrawidlowe, radioOdejscieNieprawidlowe, OdejscieKomentarz });
 			PrzestrzenGroup.Controls.AddRange(new Control[] { PrzestrzenPrawidlowaCheck, PrzestrzenPanel });
@@ -304,7 +304,7 @@ namespace Lormebex.JamaBrzuszna
 			BudowaPanel.ResumeLayout(false);
 			PrzebiegPanel.ResumeLayout(false);
 			ZylaGroup.ResumeLayout(false);
-			PpodatnaPanel.ResumeLayout(false);
+			PodatnaPanel.ResumeLayout(false);
 			BudowaZylyPanel.ResumeLayout(false);
 			OdejscieGroup.ResumeLayout(false);
 			PrzestrzenGroup.ResumeLayout(false);

@@ -55,7 +55,7 @@ namespace Lormebex.JamaBrzuszna.Tests
 			Page6 page = form.page6;
 			Find<RadioButton>(page.SzerokoscPanel, "poszerzona").Checked = true;
 			page.Szerokosc.Text = "32";
-			Find<RadioButton>(page.PpodatnaPanel, "niepodatna na ucisk").Checked = true;
+			Find<RadioButton>(page.PodatnaPanel, "niepodatna na ucisk").Checked = true;
 			page.PrzestrzenPrawidlowaCheck.Checked = false;
 			Find<CheckBox>(page.PrzestrzenPanel, "guz zaotrzewnowy").Checked = true;
 			page.Guz.Text = "40 mm";
