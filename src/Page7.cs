@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Lormebex.JamaBrzuszna
 {
 	/// <summary>
-	/// Summary description for UserControl7.
+	/// The right kidney.
 	/// </summary>
 	public class Page7 : System.Windows.Forms.UserControl
 	{

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Lormebex.JamaBrzuszna
 {
 	/// <summary>
-	/// Summary description for UserControl8.
+	/// The left kidney.
 	/// </summary>
 	public class Page8 : System.Windows.Forms.UserControl
 	{
